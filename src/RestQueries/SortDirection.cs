@@ -1,0 +1,8 @@
+namespace CrossCutting.RestQueries
+{
+    public enum SortDirection
+    {
+        ASC,
+        DESC
+    }
+}
