@@ -37,7 +37,8 @@ namespace Example
                 new Product { Name = "Cap", Price = 15, Category = new Category { Name = "hats" } }
             };
             // Each value of a filter is its own expression, so a product matches when any of them does.
-            var matching = products.Where(p => query.Filters.Any(f => f.Compile()(p)));
+            var filters = query.Filters.Select(f => f.Compile()).ToList();
+            var matching = products.Where(p => filters.Any(f => f(p)));
             Console.WriteLine($"Page {query.PageNumber}, size {query.PageSize}, matching: {string.Join(", ", matching.Select(p => p.Name))}");
             Console.WriteLine($"Sort: {string.Join(", ", query.SortCriterias.Select(c => $"{c.PropertyName} {c.SortDirection}"))}");
 
