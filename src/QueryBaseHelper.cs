@@ -17,7 +17,7 @@ namespace CrossCutting.Helpers
             {
                 PageNumber = pagedQuery.PageNumber ?? 1,
                 PageSize = pagedQuery.PageSize ?? 50,
-                Filters = (IList<Expression<Func<T, bool>>>) RetrieveFilters(pagedQuery),
+                Filters = RetrieveFilters(pagedQuery),
                 IncludeProperties = pagedQuery.Include,
                 SortCriterias = RetrieveSortCriterias(pagedQuery),
             };
