@@ -13,7 +13,7 @@ namespace CrossCutting.Helpers
         /// </summary>
         public static QueryBase<T> BuildQuery(PagedQuery pagedQuery)
         {
-            var query = new QueryBase<T>
+            return new QueryBase<T>
             {
                 PageNumber = pagedQuery.PageNumber ?? 1,
                 PageSize = pagedQuery.PageSize ?? 50,
@@ -21,8 +21,6 @@ namespace CrossCutting.Helpers
                 IncludeProperties = pagedQuery.Include,
                 SortCriterias = RetrieveSortCriterias(pagedQuery),
             };
-
-            return query;
         }
 
         /// <summary>
