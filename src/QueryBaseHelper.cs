@@ -100,12 +100,12 @@ namespace CrossCutting.Helpers
         private static Expression<Func<T, bool>> BuildExpression(object value, params string[] propertiesNames)
         {
             var parameter = Expression.Parameter(typeof(T), "x");
-            var param = propertiesNames.Aggregate<string, Expression>(parameter, (expr, name) =>
+            var member = propertiesNames.Aggregate<string, Expression>(parameter, (expr, name) =>
                 Expression.PropertyOrField(expr, name));
 
             var body = Expression.Equal(
-                param,
-                Expression.Constant(value, param.Type));
+                member,
+                Expression.Constant(value, member.Type));
 
             return Expression.Lambda<Func<T, bool>>(body, parameter);
         }
